@@ -142,8 +142,8 @@ namespace LanraNix.Utilities
             // matched on the exact PartnerWebsite text, compared without regard to case because
             // the Preparer column is declared COLLATE NOCASE.
             string commandText = @"BEGIN TRANSACTION;
-                UPDATE Preparer SET PartnerWebsite = 'tailspin.filing.example' WHERE PartnerWebsite = 'legacy.filing.example';
                 UPDATE Preparer SET ErrorLink = '' WHERE PartnerWebsite = 'legacy.filing.example';
+                UPDATE Preparer SET PartnerWebsite = 'tailspin.filing.example' WHERE PartnerWebsite = 'legacy.filing.example';
                 COMMIT;";
 
             return commandText;
