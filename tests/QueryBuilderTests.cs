@@ -49,8 +49,7 @@ namespace LanraNix.Utilities.Tests
             Execute("INSERT INTO SoftwareProductKey (Id, CodeNumber) VALUES (50, 'OLD');");
 
             Assert.Throws<SqliteException>(() => Execute(QueryBuilder.InsertNewProductKeys()));
-            Assert.Equal(new object[] { 50L, "OLD" }, Query("SELECT Id, CodeNumber FROM SoftwareProductKey;")[0]);
-            Assert.Single(Query("SELECT Id FROM SoftwareProductKey;"));
+            Assert.Equal(new object[] { 50L, "OLD" }, Assert.Single(Query("SELECT Id, CodeNumber FROM SoftwareProductKey;")));
 
             Execute(QueryBuilder.AddQaColumn());
             Assert.Equal("No", Query("SELECT IsAvailableQA FROM SoftwareProductKey;")[0][0]);
