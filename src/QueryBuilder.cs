@@ -298,7 +298,7 @@ namespace LanraNix.Utilities
         }
 
         /// <summary>
-        /// To Check the dominList table
+        /// To Check the TopDomainList table
         /// </summary>
         /// <returns></returns>
         public static string ChecktopDomainTable()
